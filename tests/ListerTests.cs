@@ -1,0 +1,14 @@
+using System.Linq;
+using AssemblyLister;
+using Xunit;
+
+public class ListerTests {
+    [Fact]
+    public void ListsEveryReferenceOnce() {
+        var all = Lister.AllAssemblies.ToList();
+        var names = all.Select(a => a.GetName().Name).ToHashSet();
+        Assert.Contains(typeof(Lister).Assembly, all);
+        Assert.Equal(all.Count, all.Select(a => a.FullName).Distinct().Count());
+        Assert.All(all.SelectMany(a => a.GetReferencedAssemblies()), r => Assert.Contains(r.Name, names));
+    }
+}
