@@ -8,7 +8,7 @@ namespace AssemblyLister {
         public static IEnumerable<Assembly> AllAssemblies {
             get {
                 var seen = new HashSet<string>();
-                return AppDomain.CurrentDomain.GetAssemblies().SelectMany(asm => DeepWalkReferences(asm, seen));
+                return AppDomain.CurrentDomain.GetAssemblies().SelectMany(asm => DeepWalkReferences(asm, seen)).ToList();
             }
         }
 
